@@ -52,6 +52,7 @@ field() {
 }
 
 page=$(curl -s $url)
+# The trace, then the count of markup lines that hold form1 and Button1.
 markup=$(grep -c -e 'id="form1"' -e 'name="Button1"' <<< "$page")
 check "first request shows the initial trace and the form" "$(expected "initial get request" "")
 2" "$(trace "$page")
