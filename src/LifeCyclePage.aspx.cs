@@ -51,7 +51,7 @@ namespace LifeCycle
             System.Type type = this.GetType();
 
             Response.Write("<br/>");
-            Response.Write("page type is " + type.Name.ToString() + "<br/>");
+            Response.Write("page type is " + type.Name + "<br/>");
             Response.Write("derived from " + type.BaseType.ToString() + "<br/>");
             // Two levels up is always valid here because the chain ends at Page and then Object.
             Response.Write("derived from " + type.BaseType.BaseType.ToString() + "<br/>");
@@ -59,7 +59,7 @@ namespace LifeCycle
 
         }
 
-        protected void Page_PreRenderComplete(object sendeer, EventArgs e)
+        protected void Page_PreRenderComplete(object sender, EventArgs e)
         {
             Response.Write("in Page_PreRenderComplete<br/>");
         }
